@@ -33,6 +33,8 @@ namespace Library
 
         // Marks positions in the longer string already claimed, so each can match only once.
         bool[]	checks = new bool[lenMax];
+        // Matched characters of the shorter string, in its order.
+        char[]	matched = new char[lenMin];
 
         int matches 	= 0;
         int transpose 	= 0;
@@ -50,9 +52,7 @@ namespace Library
               // Break keeps each character to a single match.
               if (!checks [j] && b [j] == ch) {
                 checks [j] = true;
-                matches++;
-                if (i != j)
-                  transpose++;
+                matched [matches++] = ch;
                 break;	// exit loop
               }
             }
@@ -67,15 +67,19 @@ namespace Library
             for (int j = start; j <= end; j++) {
               if (!checks [j] && a [j] == ch) {
                 checks [j] = true;
-                matches++;
-                if (i != j)
-                  transpose++;
+                matched [matches++] = ch;
                 break;	// exit loop
               }
             }
           }
 
         }
+
+        // A match is transposed where it differs from the other string's match in the same order.
+        string longer = a.Length < b.Length ? b : a;
+        for (int j = 0, k = 0; j < lenMax; j++)
+          if (checks [j] && longer [j] != matched [k++])
+            transpose++;
 
         // result (Jaro works for matches only)
         if (matches > 0) {

@@ -9,6 +9,7 @@ namespace Library.Tests
     [Fact]
     public void ScoresSimilarStrings () {
       Assert.Equal (0.9444, TextCompare.Jaro ("MARTHA", "MARHTA"), 4);
+      Assert.Equal (0.9167, TextCompare.Jaro ("abc", "xabc"), 4);
     }
 
     [Fact]
@@ -21,8 +22,8 @@ namespace Library.Tests
 
     [Fact]
     public void LoopsOnTheShorterStringEitherWay () {
-      Assert.Equal (0.7389, TextCompare.Jaro ("DUANE", "DWAYNE"), 4);
-      Assert.Equal (0.7389, TextCompare.Jaro ("DWAYNE", "DUANE"), 4);
+      Assert.Equal (0.8222, TextCompare.Jaro ("DUANE", "DWAYNE"), 4);
+      Assert.Equal (0.8222, TextCompare.Jaro ("DWAYNE", "DUANE"), 4);
     }
 
     [Fact]
@@ -32,7 +33,7 @@ namespace Library.Tests
 
     [Fact]
     public void HalvesTranspositionsByIntegerDivision () {
-      Assert.Equal (0.8056, TextCompare.Jaro ("abc", "xabc"), 4);
+      Assert.Equal (0.9444, TextCompare.Jaro ("abcxyz", "bcaxyz"), 4);
     }
 
     [Fact]
