@@ -29,7 +29,7 @@ namespace Library
         if (a [0] == b [0]) simValue = 1;
       } else {
         // max matching distance
-        d = (int) (lenMax / 2.0) - 1;
+        d = lenMax / 2 - 1;
 
         // Marks positions in the longer string already claimed, so each can match only once.
         bool[]	checks = new bool[lenMax];
